@@ -1,0 +1,17 @@
+namespace IssuesManagement.UI
+{
+    public partial class Site
+    {
+        protected global::System.Web.UI.WebControls.ContentPlaceHolder head;
+
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+
+        protected global::System.Web.UI.WebControls.ContentPlaceHolder ContentPlaceHolder1;
+
+        protected global::System.Web.UI.WebControls.Image Image1;
+
+        protected global::System.Web.UI.WebControls.Image Image2;
+
+        protected global::System.Web.UI.WebControls.ContentPlaceHolder ContentPlaceHolder2;
+    }
+}
