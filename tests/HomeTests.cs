@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using Xunit;
 
 namespace IssuesManagement.Tests
@@ -14,9 +13,9 @@ namespace IssuesManagement.Tests
                 "VALUES (@p0, 'Listed on Home', 'In Progress', '2026-01-02 03:04:05', '2026-01-03 03:04:05'); " +
                 "SELECT last_insert_rowid()", title);
 
-            var row = Site.Rows(new Site().Get("UI/Home.aspx")).Find(cells => cells[0] == id);
+            string home = new Site().Get("UI/Home.aspx");
 
-            Assert.Equal(new[] { id, title, "Listed on Home", "In Progress" }, row.Take(4));
+            Assert.Equal(new[] { id, title, "Listed on Home", "In Progress" }, Site.Row(home, id));
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -51,19 +50,19 @@ namespace IssuesManagement.Tests
             return WebUtility.HtmlDecode(Regex.Match(Html, "id=\"ctl00_ContentPlaceHolder1_" + id + "\"[^>]*>([^<]*)<").Groups[1].Value);
         }
 
-        /// <summary>The cells of each row of Home's grid, the select link left out.</summary>
-        public static List<string[]> Rows(string html)
+        /// <summary>The first four cells (id, title, description, status) of Home's row for the issue.</summary>
+        public static string[] Row(string html, string id)
         {
-            return Regex.Matches(html, "<tr>(.*?)</tr>", RegexOptions.Singleline).Cast<Match>().Skip(1)
+            return Regex.Matches(html, "<tr>(.*?)</tr>", RegexOptions.Singleline).Cast<Match>()
                 .Select(r => Regex.Matches(r.Groups[1].Value, "<td>(.*?)</td>").Cast<Match>().Skip(1)
-                    .Select(c => WebUtility.HtmlDecode(c.Groups[1].Value)).ToArray())
-                .ToList();
+                    .Select(c => WebUtility.HtmlDecode(c.Groups[1].Value)).Take(4).ToArray())
+                .FirstOrDefault(cells => cells.Length > 0 && cells[0] == id);
         }
 
         /// <summary>Runs SQL against the site's database; values go in as sqlite3 parameters.</summary>
         public static string Sql(string sql, params string[] values)
         {
-            var script = string.Concat(values.Select((v, i) => ".parameter set @p" + i + " '" + v + "'\n")) + sql + ";\n";
+            var script = ".timeout 5000\n" + string.Concat(values.Select((v, i) => ".parameter set @p" + i + " '" + v + "'\n")) + sql + ";\n";
             var info = new ProcessStartInfo("sqlite3", Path.GetDirectoryName(new Uri(typeof(Site).Assembly.CodeBase).LocalPath) + "/../../../../src/App_Data/IssueManagement.db")
             {
                 RedirectStandardInput = true, RedirectStandardOutput = true, UseShellExecute = false

@@ -1,0 +1,13 @@
+<%@ Page Title="Create Issue" Language="C#" MasterPageFile="~/UI/Site.Master" AutoEventWireup="true" CodeBehind="CreateIssue.aspx.cs" Inherits="IssuesManagement.UI.CreateIssue" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <h2><asp:Label ID="Label1" runat="server" Text="Create an issue" /></h2>
+    <asp:Label ID="LabelTitle" runat="server" Text="Title" AssociatedControlID="TextBoxTitle" /><br />
+    <asp:TextBox ID="TextBoxTitle" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidatorTitle" runat="server" ControlToValidate="TextBoxTitle" ErrorMessage="Please enter a title" ForeColor="Red" /><br />
+    <asp:Label ID="LabelDesc" runat="server" Text="Description" AssociatedControlID="TextBoxDesc" /><br />
+    <asp:TextBox ID="TextBoxDesc" runat="server" TextMode="MultiLine" Rows="5" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidatorDesc" runat="server" ControlToValidate="TextBoxDesc" ErrorMessage="Please enter a description" ForeColor="Red" /><br />
+    <asp:Label ID="LabelMessage" runat="server" /><br />
+    <asp:Button ID="Button1" runat="server" Text="Create" OnClick="Button1_Click" />
+    <asp:Button ID="Button2" runat="server" Text="Home" PostBackUrl="~/UI/Home.aspx" CausesValidation="false" />
+</asp:Content>

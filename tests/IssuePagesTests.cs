@@ -1,0 +1,58 @@
+using System;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace IssuesManagement.Tests
+{
+    public class IssuePagesTests
+    {
+        [Fact]
+        public void CreatingAnIssueStoresItAsOpenAndSaysItsId()
+        {
+            string title = "Created " + Guid.NewGuid();
+            var site = new Site();
+            site.Get("UI/CreateIssue.aspx");
+
+            site.Post(Site.Content + "TextBoxTitle", title, Site.Content + "TextBoxDesc", "Typed in", Site.Content + "Button1", "Create");
+
+            string id = Site.Sql("SELECT issueID FROM Issues WHERE Title = @p0", title);
+            Assert.Equal("Congratulations you have created issue " + id, site.Text("LabelMessage"));
+            Assert.Equal(new[] { id, title, "Typed in", "Open" }, Site.Row(site.Get("UI/Home.aspx"), id));
+        }
+
+        [Fact]
+        public void SelectingEditingAndUpdatingAnIssueChangesItOnHome()
+        {
+            string title = "Edited " + Guid.NewGuid();
+            string id = Site.Sql("INSERT INTO Issues (Title, Description, Status) VALUES (@p0, 'Before', 'Open'); SELECT last_insert_rowid()", title);
+            var site = new Site();
+            int index = Array.IndexOf(Regex.Matches(site.Get("UI/Home.aspx"), "<td>(\\d+)</td>").Cast<Match>().Select(m => m.Groups[1].Value).ToArray(), id);
+
+            site.Post("__EVENTTARGET", Site.Content + "GridViewIssues", "__EVENTARGUMENT", "Select$" + index);
+            site.Post(Site.Content + "ButtonEdit", "Edit");
+            Assert.EndsWith("UI/EditIssue.aspx", site.Url);
+            Assert.Contains("value=\"" + title + "\"", site.Html);
+            Assert.Contains("Before</textarea>", site.Html);
+            Assert.Contains("<option selected=\"selected\" value=\"Open\">", site.Html);
+
+            site.Post(Site.Content + "TextBoxTitle", "Renamed " + id, Site.Content + "TextBoxDesc", "After",
+                Site.Content + "DropDownListStatus", "In Progress", Site.Content + "ButtonUpdate", "Update");
+
+            Assert.Equal("You have successfully updated issue " + id, site.Text("LabelMessage"));
+            Assert.Equal(new[] { id, "Renamed " + id, "After", "In Progress" }, Site.Row(site.Get("UI/Home.aspx"), id));
+        }
+
+        [Fact]
+        public void EditingWithoutAChosenIssueSaysSo()
+        {
+            var site = new Site();
+            site.Get("UI/Home.aspx");
+            site.Post(Site.Content + "ButtonEdit", "Edit");
+            Assert.Equal("Please select an item for Edit", site.Text("LabelMessage"));
+
+            site.Get("UI/EditIssue.aspx");
+            Assert.Equal("Something went wrong", site.Text("LabelMessage"));
+        }
+    }
+}
