@@ -47,7 +47,11 @@ echo $! > "$run/fastcgi.pid"
 nginx -c "$run/nginx.conf" -p "$run"
 
 for i in $(seq 120); do
-    curl -sf -o /dev/null http://127.0.0.1:8080/UI/Home.aspx && { echo "Serving http://127.0.0.1:8080/UI/Home.aspx"; exit 0; }
+    if curl -sf -o /dev/null http://127.0.0.1:8080/UI/Home.aspx; then
+        # Opens the service's host before any caller does: Mono hangs requests that race to open it.
+        curl -s -o /dev/null http://127.0.0.1:8080/IssueManagementService.svc
+        echo "Serving http://127.0.0.1:8080/UI/Home.aspx"; exit 0
+    fi
     sleep 1
 done
 echo "The site did not answer; see $run/fastcgi.log" >&2
