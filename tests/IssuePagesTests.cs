@@ -12,11 +12,9 @@ namespace IssuesManagement.Tests
         {
             string title = "Created " + Guid.NewGuid();
             var site = new Site();
-            site.Get("UI/CreateIssue.aspx");
 
-            site.Post(Site.Content + "TextBoxTitle", title, Site.Content + "TextBoxDesc", "Typed in", Site.Content + "Button1", "Create");
+            string id = site.Create(title, "Typed in");
 
-            string id = Site.Sql("SELECT issueID FROM Issues WHERE Title = @p0", title);
             Assert.Equal("Congratulations you have created issue " + id, site.Text("LabelMessage"));
             Assert.Equal(new[] { id, title, "Typed in", "Open" }, Site.Row(site.Get("UI/Home.aspx"), id));
         }

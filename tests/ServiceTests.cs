@@ -26,10 +26,7 @@ namespace IssuesManagement.Tests
         public void AnIssueCreatedOnTheSiteIsReturnedWithItsFields()
         {
             string title = "Served " + Guid.NewGuid();
-            var site = new Site();
-            site.Get("UI/CreateIssue.aspx");
-            site.Post(Site.Content + "TextBoxTitle", title, Site.Content + "TextBoxDesc", "Over SOAP", Site.Content + "Button1", "Create");
-            string id = Site.Sql("SELECT issueID FROM Issues WHERE Title = @p0", title);
+            string id = new Site().Create(title, "Over SOAP");
 
             var issue = GetIssue(id);
 

@@ -37,6 +37,14 @@ namespace IssuesManagement.Tests
             return Read(client.PostAsync(Url, new FormUrlEncodedContent(form)).Result);
         }
 
+        /// <summary>Creates an issue on CreateIssue.aspx and returns the id it was stored under.</summary>
+        public string Create(string title, string description)
+        {
+            Get("UI/CreateIssue.aspx");
+            Post(Content + "TextBoxTitle", title, Content + "TextBoxDesc", description, Content + "Button1", "Create");
+            return Sql("SELECT issueID FROM Issues WHERE Title = @p0", title);
+        }
+
         string Read(HttpResponseMessage response)
         {
             Url = response.RequestMessage.RequestUri.ToString();
