@@ -1,6 +1,4 @@
 using System;
-using System.Linq;
-using System.Text.RegularExpressions;
 using Xunit;
 
 namespace IssuesManagement.Tests
@@ -25,7 +23,7 @@ namespace IssuesManagement.Tests
             string title = "Edited " + Guid.NewGuid();
             string id = Site.Sql("INSERT INTO Issues (Title, Description, Status) VALUES (@p0, 'Before', 'Open'); SELECT last_insert_rowid()", title);
             var site = new Site();
-            int index = Array.IndexOf(Regex.Matches(site.Get("UI/Home.aspx"), "<td>(\\d+)</td>").Cast<Match>().Select(m => m.Groups[1].Value).ToArray(), id);
+            int index = Site.Rows(site.Get("UI/Home.aspx")).FindIndex(row => row[0] == id);
 
             site.Post("__EVENTTARGET", Site.Content + "GridViewIssues", "__EVENTARGUMENT", "Select$" + index);
             site.Post(Site.Content + "ButtonEdit", "Edit");

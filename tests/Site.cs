@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -58,13 +59,18 @@ namespace IssuesManagement.Tests
             return WebUtility.HtmlDecode(Regex.Match(Html, "id=\"ctl00_ContentPlaceHolder1_" + id + "\"[^>]*>([^<]*)<").Groups[1].Value);
         }
 
-        /// <summary>The first four cells (id, title, description, status) of Home's row for the issue.</summary>
-        public static string[] Row(string html, string id)
+        /// <summary>The first four cells (id, title, description, status) of each of Home's issue rows.</summary>
+        public static List<string[]> Rows(string html)
         {
-            return Regex.Matches(html, "<tr>(.*?)</tr>", RegexOptions.Singleline).Cast<Match>()
+            return Regex.Matches(html, "<tr>(.*?)</tr>", RegexOptions.Singleline).Cast<Match>().Skip(1)
                 .Select(r => Regex.Matches(r.Groups[1].Value, "<td>(.*?)</td>").Cast<Match>().Skip(1)
                     .Select(c => WebUtility.HtmlDecode(c.Groups[1].Value)).Take(4).ToArray())
-                .FirstOrDefault(cells => cells.Length > 0 && cells[0] == id);
+                .ToList();
+        }
+
+        public static string[] Row(string html, string id)
+        {
+            return Rows(html).Find(row => row[0] == id);
         }
 
         /// <summary>Runs SQL against the site's database; values go in as sqlite3 parameters.</summary>
