@@ -49,6 +49,9 @@ namespace IssuesManagement.Tests
 
             site.Get("UI/EditIssue.aspx");
             Assert.Equal("Something went wrong", site.Text("LabelMessage"));
+
+            site.Post(Site.Content + "TextBoxTitle", "Title", Site.Content + "TextBoxDesc", "Description", Site.Content + "ButtonUpdate", "Update");
+            Assert.Equal("Something went wrong", site.Text("LabelMessage"));
         }
     }
 }

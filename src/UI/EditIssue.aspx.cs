@@ -75,17 +75,17 @@ namespace IssuesManagement.UI
         {
 
 
-            // Get the issue from the DB
-            _issue = _Iissues.GetIssue(Convert.ToInt32(Session["issueID"].ToString()));
-            // update it
-            _issue.Title = TextBoxTitle.Text;
-            _issue.Description = TextBoxDesc.Text;
-            // SelectedValue equals the text here, because the list is bound to plain strings.
-            _issue.Status = DropDownListStatus.SelectedValue;
-            _issue.UpdateDate = DateTime.Now;
-
             try
             {
+                // Get the issue from the DB
+                _issue = _Iissues.GetIssue(Convert.ToInt32(Session["issueID"].ToString()));
+                // update it
+                _issue.Title = TextBoxTitle.Text;
+                _issue.Description = TextBoxDesc.Text;
+                // SelectedValue equals the text here, because the list is bound to plain strings.
+                _issue.Status = DropDownListStatus.SelectedValue;
+                _issue.UpdateDate = DateTime.Now;
+
                 int i = _Iissues.UpdateIssue(_issue);
                 LabelMessage.Text = string.Format("You have successfully updated issue {0}", i);
                 LabelMessage.ForeColor = System.Drawing.Color.Red;
