@@ -18,9 +18,7 @@ namespace IssuesManagement
 
         public List<wcfIssueObject> GetIssuesList()
         {
-            List<IssuesManagement.SiteDAL.SiteObjects.IssueObject> listofissues = new List<SiteDAL.SiteObjects.IssueObject>();
-
-            listofissues = _Iissues.GetListOFIssues();
+            List<IssuesManagement.SiteDAL.SiteObjects.IssueObject> listofissues = _Iissues.GetListOFIssues();
 
             List<wcfIssueObject> wcfListOfIssues = new List<wcfIssueObject>();
 

@@ -46,7 +46,7 @@ namespace IssuesManagement.SiteDAL.Repository
                      
                     // Trimmed so the text matches the trimmed Status that EditIssue looks up with
                     // FindByText.
-                    statuslist.Add(_status.status.ToString().Trim());
+                    statuslist.Add(_status.status.Trim());
                 }
             
                 return statuslist;
